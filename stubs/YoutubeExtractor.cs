@@ -1,0 +1,2 @@
+// Stand-in for the YoutubeExtractor library, which vSData names and does not use.
+namespace YoutubeExtractor { }
