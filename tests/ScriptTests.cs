@@ -7,7 +7,7 @@ public class ScriptTests
 {
     Scene scene = new();
 
-    static void Near(Quaternion expected, Quaternion actual) => Assert.True(MathF.Abs(Quaternion.Dot(expected, actual)) > 0.9999f, $"{actual} is not {expected}");
+    static void Near(Quaternion expected, Quaternion actual) => Assert.True(MathF.Abs(Quaternion.Dot(expected, actual)) > 0.9999f);
 
     [Fact]
     public void CubeShowsDefaultTexturesOnOppositeFaces()
