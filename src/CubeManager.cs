@@ -60,6 +60,7 @@ public class CubeManager : MonoBehaviour {
 
     public void SetCubeVisible()
     {
+        gameObject.SetActive(true);
     }
 
     /// <summary>

@@ -20,6 +20,14 @@ public class ScriptTests
     }
 
     [Fact]
+    public void SetCubeVisibleShowsHiddenCube()
+    {
+        scene.cube.gameObject.SetActive(false);
+        scene.cube.SetCubeVisible();
+        Assert.True(scene.cube.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void AdTurnsThenFacesAwayFromCamera()
     {
         var t = scene.ad.transform;
